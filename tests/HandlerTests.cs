@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Windows.Forms;
 using System.Xml.Linq;
 using CallaTiaMAPIHandler;
 using Xunit;
@@ -28,6 +29,21 @@ public class HandlerTests
 			new XElement("Attachment", new XElement("Name", "nopath.txt")),
 			new XElement("Attachment", new XElement("Path", missing)))).Save(Path.Combine(appData, "newemail.xml"));
 
+		// Where convemail.xml can't be saved, CallaTia is not started on an earlier one.
+		string log = Path.Combine(appData, "CallaTia.log");
+		File.WriteAllText(Path.Combine(appData, "convemail.xml"), "<MAPIEmail />");
+		string unwritable = Path.Combine(home, "unwritable");
+		Directory.CreateDirectory(Path.Combine(unwritable, "convemail.xml"));
+		File.Copy(Path.Combine(appData, "newemail.xml"), Path.Combine(unwritable, "newemail.xml"));
+		Globals.AppDataDirector = unwritable + "/";
+		using (var closer = new System.Windows.Forms.Timer { Interval = 500, Enabled = true }) {
+			closer.Tick += (sender, e) => Application.OpenForms.Cast<Form>().ToList().ForEach(form => form.Close());
+			new Handler().Run();
+		}
+		Globals.AppDataDirector = appData + "/";
+		Thread.Sleep(2000);
+		Assert.False(File.Exists(log));
+
 		new Handler().Run();
 
 		var attachments = XDocument.Load(Path.Combine(appData, "convemail.xml")).Root.Elements("Attachment").ToList();
@@ -40,7 +56,6 @@ public class HandlerTests
 		Assert.Equal(sources, copies.Select(copy => File.ReadAllText(copy.FullName)));
 		Assert.All(sources, source => Assert.True(File.Exists(Path.Combine(home, source))));
 
-		string log = Path.Combine(appData, "CallaTia.log");
 		for (int wait = 0; wait < 300 && !(File.Exists(log) && File.ReadAllLines(log).Length == 7); wait++)
 			Thread.Sleep(100);
 		Assert.Equal("-N", File.ReadAllLines(log).First());

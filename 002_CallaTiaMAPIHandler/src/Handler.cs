@@ -106,6 +106,7 @@ namespace CallaTiaMAPIHandler
 				xdocument.Save(Globals.AppDataDirector + "convemail.xml");
 			} catch (Exception ex) {
 				MessageBox.Show("ERROR: 0x87BF Cannot convert xml: " + ex.Message);
+				return;
 			}
 
 			//run Callatia mail converter
