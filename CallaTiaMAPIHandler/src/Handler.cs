@@ -29,8 +29,7 @@ namespace CallaTiaMAPIHandler
 				xdocument = XDocument.Load(Globals.AppDataDirector + "newemail.xml");
 				// Lazy query that ElementAt re-walks each time. Indices stay stable because the
 				// loop only edits children of each Attachment.
-				elements = xdocument.Elements("MAPIEmail").Elements("Attachment")
-					.Select(p => p);
+				elements = xdocument.Elements("MAPIEmail").Elements("Attachment");
 				attCount = elements.Count();
 				#endregion
 
@@ -61,7 +60,7 @@ namespace CallaTiaMAPIHandler
 
 					FileInfo elementFile = new FileInfo(path);
 
-					string name = (elementFile.Name);
+					string name = elementFile.Name;
 
 					if (elements.ElementAt(i).Element("Name") == null) {
 						elements.ElementAt(i).Add(new XElement("Name"));

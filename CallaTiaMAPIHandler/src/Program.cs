@@ -11,7 +11,6 @@ namespace CallaTiaMAPIHandler
 			// No form is shown. The process ends when Run returns.
 			Handler handler = new Handler();
 			handler.Run();
-			return;
 		}
 	}
 }
